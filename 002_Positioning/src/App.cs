@@ -1,0 +1,12 @@
+namespace Positioning
+{
+    using Microsoft.AspNetCore.Components;
+    using Microsoft.AspNetCore.Components.Rendering;
+
+    public class App : global::Microsoft.AspNetCore.Components.ComponentBase
+    {
+        protected override void BuildRenderTree(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+        {
+        }
+    }
+}
