@@ -6,11 +6,10 @@ using static Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers;
 #pragma warning disable 1998
 namespace Positioning.Pages
 {
-    [Route("/GroupWithSVG")]
-    public class GroupWithSVG : ComponentBase
+    public partial class GroupWithSVG : ComponentBase
     {
         private NodeGroup Group1;
-        protected override void BuildRenderTree(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+        private void BuildSvgGroupDiagram(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<global::Syncfusion.Blazor.Popups.SfDialog>(0);
             __builder.AddComponentParameter(1, "Width", (object)("250px"));
@@ -47,7 +46,7 @@ namespace Positioning.Pages
                     var context1 = context.ID;
                     if (context1.Contains("node"))
                     {
-                        var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot\\svg");
+                        var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
                         var Name = Path.Combine(svgMethod, "svg1.svg");
                         var SVGContent = File.ReadAllText(Name);
                         __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(23);
@@ -64,7 +63,7 @@ namespace Positioning.Pages
                         var context1 = annotation.ID;
                         if (context1.Contains("AnnotationGroup"))
                         {
-                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot\\svg");
+                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
                             var Name = Path.Combine(svgMethod, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
                             var SVGContent = File.ReadAllText(Name);
                             __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(26);
@@ -88,7 +87,7 @@ namespace Positioning.Pages
             }
         }
 
-        protected override void OnInitialized()
+        private void AddSvgGroupNodes()
         {
             Node node6 = new Node()
             {

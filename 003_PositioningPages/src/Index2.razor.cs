@@ -67,6 +67,7 @@ namespace Positioning.Pages
           
             nodes.Add(node1);
             nodes.Add(group1);
+            AddImageNodes();
 
        
 

@@ -6,10 +6,9 @@ using static Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers;
 #pragma warning disable 1998
 namespace Positioning.Pages
 {
-    [Route("/NodeWithSVG")]
-    public class NodeWithSVG : ComponentBase
+    public partial class NodeWithSVG : ComponentBase
     {
-        protected override void BuildRenderTree(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+        private void BuildSvgAnnotationDiagram(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<global::Syncfusion.Blazor.Popups.SfDialog>(0);
             __builder.AddComponentParameter(1, "Width", (object)("250px"));
@@ -50,7 +49,7 @@ namespace Positioning.Pages
                         var context1 = annotation.ID;
                         if (context1.Contains("node"))
                         {
-                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot\\svg");
+                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
                             var Name = Path.Combine(svgMethod, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
                             var SVGContent = File.ReadAllText(Name);
                             __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(23);
@@ -72,7 +71,7 @@ namespace Positioning.Pages
 
             }
         }
-        protected override void OnInitialized()
+        private void AddSvgAnnotationNode()
         {
             Node node = new Node()
             {

@@ -2,7 +2,7 @@ namespace Positioning.Components
 {
     using Microsoft.AspNetCore.Components;
 
-    public class ReadSvgContent : ComponentBase
+    public partial class ReadSvgContent : ComponentBase
     {
         [Parameter]
         public string SVGPath { get; set; }

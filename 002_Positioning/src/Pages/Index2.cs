@@ -6,12 +6,11 @@ namespace Positioning.Pages
     using Positioning.Components;
     using Syncfusion.Blazor.Diagram;
 
-    [Route("/group")]
-    public class Index2 : ComponentBase
+    public partial class Index2 : ComponentBase
     {
         SfDiagramComponent diagram;
 
-        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node> nodes;
+        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node> imageNodes;
 
         private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector> connection = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector>();
 
@@ -21,13 +20,13 @@ namespace Positioning.Pages
             { "AS Router", "images/AS_Router.svg" },
         };
 
-        protected override void BuildRenderTree(RenderTreeBuilder __builder)
+        private void BuildImageDiagram(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<SvgHolder>(0);
             __builder.AddAttribute(1, "ChildContent", (RenderFragment)(__childBuilder =>
             {
                 __childBuilder.OpenComponent<SfDiagramComponent>(2);
-                __childBuilder.AddAttribute(3, "Nodes", nodes);
+                __childBuilder.AddAttribute(3, "Nodes", imageNodes);
                 __childBuilder.AddAttribute(4, "Width", "100%");
                 __childBuilder.AddAttribute(5, "Height", "1000px");
                 __childBuilder.AddAttribute(6, "Connectors", connection);
@@ -37,14 +36,14 @@ namespace Positioning.Pages
             __builder.CloseComponent();
         }
 
-        protected override void OnInitialized()
+        private void AddImageNodes()
 
         {
 
-            nodes = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node>();
+            imageNodes = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node>();
 
-            nodes.Add(createNode("node1", 100, 100, "Virtual_Cable"));
-            nodes.Add(createNode("node2", 400, 100, "AS Router"));
+            imageNodes.Add(createImageNode("node1", 100, 100, "Virtual_Cable"));
+            imageNodes.Add(createImageNode("node2", 400, 100, "AS Router"));
             connection.Add
 
                 (
@@ -64,7 +63,7 @@ namespace Positioning.Pages
 
         }
 
-        public Syncfusion.Blazor.Diagram.Node createNode(string id, double offx, double offy, string content)
+        public Syncfusion.Blazor.Diagram.Node createImageNode(string id, double offx, double offy, string content)
 
         {
 
