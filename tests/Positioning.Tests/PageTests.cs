@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Positioning.Tests;
 
-// The program as it starts, run from 001_Pages/src: the 003 pages read their SVGs from the current directory.
+// The program as it starts, run from its project folder: NodeWithSVG, GroupWithSVG and Index2 read their SVGs from the current directory.
 public class ProgramFixture : WebApplicationFactory<Program>
 {
     private readonly HttpClient client;
