@@ -43,12 +43,12 @@ namespace Positioning.Pages
             __builder.AddAttribute(20, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<global::Syncfusion.Blazor.Diagram.DiagramTemplates>(21);
                 __builder2.AddAttribute(22, "NodeTemplate", (global::Microsoft.AspNetCore.Components.RenderFragment<global::Syncfusion.Blazor.Diagram.Node>)((global::Syncfusion.Blazor.Diagram.Node context) => (__builder3) => {
-                    var context1 = context.ID;
-                    if (context1.Contains("node"))
+                    var nodeId = context.ID;
+                    if (nodeId.Contains("node"))
                     {
-                        var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
-                        var Name = Path.Combine(svgMethod, "svg1.svg");
-                        var SVGContent = File.ReadAllText(Name);
+                        var folderPath = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
+                        var combinedPath = Path.Combine(folderPath, "svg1.svg");
+                        var SVGContent = File.ReadAllText(combinedPath);
                         __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(23);
                         __builder3.AddComponentParameter(24, "SVGAbsolutePath", TypeCheck<string>(SVGContent));
                         __builder3.CloseComponent();
@@ -60,12 +60,12 @@ namespace Positioning.Pages
                     if (((object)context) != null)
                     {
                         annotation = context;
-                        var context1 = annotation.ID;
-                        if (context1.Contains("AnnotationGroup"))
+                        var annotationId = annotation.ID;
+                        if (annotationId.Contains("AnnotationGroup"))
                         {
-                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
-                            var Name = Path.Combine(svgMethod, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
-                            var SVGContent = File.ReadAllText(Name);
+                            var folderPath = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
+                            var combinedPath = Path.Combine(folderPath, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
+                            var SVGContent = File.ReadAllText(combinedPath);
                             __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(26);
                             __builder3.AddComponentParameter(27, "SVGAbsolutePath", TypeCheck<string>(SVGContent));
                             __builder3.CloseComponent();
@@ -135,7 +135,7 @@ namespace Positioning.Pages
                 }
             };
 
-            var AShape = new ShapeAnnotation
+            var groupAnnotation = new ShapeAnnotation
             {
                 ID = "AnnotationGroup1",
                 UseTemplate = true,
@@ -150,7 +150,7 @@ namespace Positioning.Pages
                 Style = new ShapeStyle() { Fill = "#40E0D0" },
                 Children = new string[] { "node6", "node1" },
                 Annotations = new DiagramObjectCollection<Syncfusion.Blazor.Diagram.ShapeAnnotation> {
-                    AShape
+                    groupAnnotation
                 }
             };
 

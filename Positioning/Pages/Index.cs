@@ -13,7 +13,7 @@ namespace Positioning.Pages
 
         private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node> nodes;
 
-        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector> connection = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector>();
+        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector> connectors = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector>();
 
         private Dictionary<string, string> nodeImage = new Dictionary<string, string>()
         {
@@ -30,7 +30,7 @@ namespace Positioning.Pages
                 __childBuilder.AddAttribute(3, "Nodes", nodes);
                 __childBuilder.AddAttribute(4, "Width", "100%");
                 __childBuilder.AddAttribute(5, "Height", "1000px");
-                __childBuilder.AddAttribute(6, "Connectors", connection);
+                __childBuilder.AddAttribute(6, "Connectors", connectors);
                 __childBuilder.AddComponentReferenceCapture(7, component => diagram = component as SfDiagramComponent);
                 __childBuilder.CloseComponent();
             }));
@@ -70,7 +70,7 @@ namespace Positioning.Pages
             nodes[0].Height = 600;
             nodes[1].Height = 600;
 
-            connection.Add
+            connectors.Add
 
                 (
 

@@ -12,7 +12,7 @@ namespace Positioning.Pages
 
         private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Node> imageNodes;
 
-        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector> connection = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector>();
+        private Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector> connectors = new Syncfusion.Blazor.Diagram.DiagramObjectCollection<Syncfusion.Blazor.Diagram.Connector>();
 
         private Dictionary<string, string> nodeImage = new Dictionary<string, string>()
         {
@@ -29,7 +29,7 @@ namespace Positioning.Pages
                 __childBuilder.AddAttribute(3, "Nodes", imageNodes);
                 __childBuilder.AddAttribute(4, "Width", "100%");
                 __childBuilder.AddAttribute(5, "Height", "1000px");
-                __childBuilder.AddAttribute(6, "Connectors", connection);
+                __childBuilder.AddAttribute(6, "Connectors", connectors);
                 __childBuilder.AddComponentReferenceCapture(7, component => diagram = component as SfDiagramComponent);
                 __childBuilder.CloseComponent();
             }));
@@ -44,7 +44,7 @@ namespace Positioning.Pages
 
             imageNodes.Add(createImageNode("node1", 100, 100, "Virtual_Cable"));
             imageNodes.Add(createImageNode("node2", 400, 100, "AS Router"));
-            connection.Add
+            connectors.Add
 
                 (
 

@@ -46,12 +46,12 @@ namespace Positioning.Pages
                     if (((object)context) != null)
                     {
                         annotation = context;
-                        var context1 = annotation.ID;
-                        if (context1.Contains("node"))
+                        var annotationId = annotation.ID;
+                        if (annotationId.Contains("node"))
                         {
-                            var svgMethod = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
-                            var Name = Path.Combine(svgMethod, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
-                            var SVGContent = File.ReadAllText(Name);
+                            var folderPath = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
+                            var combinedPath = Path.Combine(folderPath, "Arch_Amazon-Virtual-Private-Cloud_32.svg");
+                            var SVGContent = File.ReadAllText(combinedPath);
                             __builder3.OpenComponent<global::Positioning.Components.ReadSvgContent>(23);
                             __builder3.AddComponentParameter(24, "SVGAbsolutePath", TypeCheck<string>(SVGContent));
                             __builder3.CloseComponent();
