@@ -75,7 +75,7 @@ namespace Positioning.Pages
 
         public Node createNode(string id, double offx, double offy, string content)
         {
-            Node node = new Node()
+            return new Node()
             {
                 ID = id,
                 OffsetX = offx,
@@ -94,8 +94,6 @@ namespace Positioning.Pages
                 }
 
             };
-
-            return node;
         }
 
         private void AddNodesToGroup()

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Syncfusion.Blazor.Popups;
 using System.IO;
 using static Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers;
-#pragma warning disable 1998
 namespace Positioning.Pages
 {
     public partial class NodeWithSVG : ComponentBase
@@ -11,7 +10,7 @@ namespace Positioning.Pages
         private void BuildSvgAnnotationDiagram(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<global::Syncfusion.Blazor.Popups.SfDialog>(0);
-            __builder.AddComponentParameter(1, "Width", (object)("250px"));
+            __builder.AddComponentParameter(1, "Width", "250px");
             __builder.AddComponentParameter(2, "ShowCloseIcon", TypeCheck<bool>(true));
             __builder.AddComponentParameter(3, "IsModal", TypeCheck<bool>(true));
             __builder.AddComponentParameter(4, "Visible", TypeCheck<bool>(IsVisible));
@@ -34,19 +33,17 @@ namespace Positioning.Pages
 
             __builder.AddMarkupContent(13, "<div style=\"padding-top:70px;\"><h4>SVG Annotation in Node is WORKING 100%</h4></div>\r\n");
             __builder.OpenComponent<global::Syncfusion.Blazor.Diagram.SfDiagramComponent>(14);
-            __builder.AddComponentParameter(15, "Width", (object)("1000px"));
-            __builder.AddComponentParameter(16, "Height", (object)("1000px"));
+            __builder.AddComponentParameter(15, "Width", "1000px");
+            __builder.AddComponentParameter(16, "Height", "1000px");
             __builder.AddComponentParameter(17, "Nodes", TypeCheck<global::Syncfusion.Blazor.Diagram.DiagramObjectCollection<global::Syncfusion.Blazor.Diagram.Node>>(nodes));
             __builder.AddComponentParameter(18, "Connectors", TypeCheck<global::Syncfusion.Blazor.Diagram.DiagramObjectCollection<global::Syncfusion.Blazor.Diagram.Connector>>(connectors));
             __builder.AddComponentParameter(19, "SizeChanged", TypeCheck<global::Microsoft.AspNetCore.Components.EventCallback<global::Syncfusion.Blazor.Diagram.SizeChangedEventArgs>>(global::Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Syncfusion.Blazor.Diagram.SizeChangedEventArgs>(this, changed)));
             __builder.AddAttribute(20, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<global::Syncfusion.Blazor.Diagram.DiagramTemplates>(21);
                 __builder2.AddAttribute(22, "AnnotationTemplate", (global::Microsoft.AspNetCore.Components.RenderFragment<global::Syncfusion.Blazor.Diagram.Annotation>)((global::Syncfusion.Blazor.Diagram.Annotation context) => (__builder3) => {
-                    Syncfusion.Blazor.Diagram.Annotation annotation;
-                    if (((object)context) != null)
+                    if (context != null)
                     {
-                        annotation = context;
-                        var annotationId = annotation.ID;
+                        var annotationId = context.ID;
                         if (annotationId.Contains("node"))
                         {
                             var folderPath = Path.Combine(Directory.GetCurrentDirectory(), "wwwroot/svg");
